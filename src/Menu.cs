@@ -100,6 +100,8 @@ public class Menu : MonoBehaviour
 		public static int showedtimes;
 		public GameObject MyTouchTrail;
 		public static bool gaover;
+		// Set by Play on the game-over screen, so that Start after the reload shows the upgrade screen.
+		public static bool forupgrade;
 		/// <summary>
 		/// The screens start hidden through their tweens, and only the main menu is active at
 		/// launch. The touch trail stays off until a round begins.
@@ -143,6 +145,13 @@ public class Menu : MonoBehaviour
 
 				bestscoretext.fontSize=Screen.width/20;
 
+				if (forupgrade) {
+						forupgrade = false;
+						menuactive = false;
+			Menu_Bg.audio.Stop();
+			Upgrade_Menu2.audio.Play();
+						UpgradeIn ();
+				} else
 				MenuIn ();
 				}
 
@@ -355,14 +364,14 @@ public class Menu : MonoBehaviour
 				}
 				
 				// Replay goes through the upgrade screen rather than straight into a round.
-				// GameoverOut reloads the scene, so the UpgradeIn call that follows acts on
-				// objects that are about to be replaced.
+				// GameoverOut reloads the scene, so the choice is carried across it in the static
+				// forupgrade, and Start shows the upgrade screen in place of the menu.
 				if (GameObject.Find ("GoverPlay").guiTexture.GetScreenRect ().Contains (position) && gameoveractive) {
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTON") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 						GameoverOut ();
 			LevelFail_Bg.audio.Stop();
 			Upgrade_Menu2.audio.Play();
-						UpgradeIn ();
+						forupgrade = true;
 				}
 
 
