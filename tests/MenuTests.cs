@@ -186,4 +186,65 @@ public class MenuTests
 		Assert.True (Shown (shown));
 		Assert.Equal (new[] { track }, Playing ());
 	}
+
+	[Fact]
+	public void StoreOpensAndBackGoesToModeSelect ()
+	{
+		Run ("wait 2\nclick MenuStore\nwait 2");
+		Assert.True (Shown ("Storetitle"));
+		Assert.False (Shown ("title"));
+		Assert.False (Shown ("MenuPlay"));
+		string printed = Run ("click Storenoadsprice");
+		Assert.Contains ("purchase of " + DaldaLorInApps.Instance.allSkus [0] + " asked; answered: unpaid", printed);
+		Run ("click Storeback\nwait 2");
+		Assert.True (Shown ("Gmodeclassic"));
+		Assert.True (Shown ("title"));
+		Assert.False (Shown ("Storetitle"));
+	}
+
+	[Fact]
+	public void SettingsOpenAndHomeReturns ()
+	{
+		Run ("wait 2\nclick MenuSeting\nwait 2");
+		Assert.True (Shown ("Setnghome"));
+		Assert.False (Shown ("MenuPlay"));
+		Assert.Contains ("Application.OpenURL: market://search?q=pub:Example Studio", Run ("click SetngMoregams"));
+		Assert.Contains ("share sheet opens", Run ("click Setngfbshare"));
+		Run ("click Setnghome\nwait 2");
+		Assert.True (Shown ("MenuPlay"));
+		Assert.False (Shown ("Setnghome"));
+	}
+
+	[Fact]
+	public void MenuExtrasOpenPagesAskBillingAndLog ()
+	{
+		Run ("wait 2");
+		Assert.Contains ("Application.OpenURL: market://details?id=com.example.fruitheroes", Run ("click rateus"));
+		Assert.Contains ("Application.OpenURL: market://search?q=pub:Example Studio", Run ("click MenuMoregams"));
+		Assert.Contains ("purchase of " + DaldaLorInApps.Instance.allSkus [0] + " asked; answered: unpaid", Run ("click noads"));
+		Assert.Contains ("ACHV pressed", Run ("click MenuAchiv"));
+		Assert.Contains ("At Leadboard", Run ("click MenuLeaderbd"));
+		Assert.True (Shown ("MenuPlay"));
+	}
+
+	[Fact]
+	public void GameOverExtrasOpenThePageAndShare ()
+	{
+		PlayRound ("Gmodeclassic");
+		Run ("gameover 10\nwait 5");
+		Assert.Contains ("Application.OpenURL: market://search?q=pub:Example Studio", Run ("click GoverMoregames"));
+		Assert.Contains ("share sheet opens", Run ("click Goverfbshare"));
+	}
+
+	[Fact]
+	public void NativeAlertShowsOnEveryThirdMenuAcrossReloads ()
+	{
+		NativeAlertExample.gunsshowtimes = 0;
+		Scene.Load (1920, 1080);
+		Assert.DoesNotContain ("alert shows", Run ("wait 2\nclick MenuPlay\nwait 2\nclick Gmodeback\nwait 2"));
+		PlayRound ("Gmodeclassic");
+		Assert.DoesNotContain ("alert shows", Run ("gameover 10\nwait 5\nclick GoverPlay\nwait 2\nclick Upgradeback\nwait 2"));
+		Assert.Contains ("alert shows", Run ("click Gmodeback"));
+		Assert.Equal (0, NativeAlertExample.gunsshowtimes);
+	}
 }
