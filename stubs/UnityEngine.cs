@@ -117,8 +117,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
-		public GUITexture guiTexture { get { return gameObject.guiTexture; } }
-		public AudioSource audio { get { return gameObject.audio; } }
 
 		// Inactive objects are left out, as in the engine.
 		public T[] GetComponentsInChildren<T> () where T : Component
