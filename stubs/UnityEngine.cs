@@ -190,8 +190,7 @@ namespace UnityEngine
 
 		public void Invoke (string methodName, float time)
 		{
-			MethodInfo method = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			Engine.After (time, () => method.Invoke (this, null));
+			Engine.After (time, () => Call (methodName));
 		}
 
 		internal void Call (string methodName)
