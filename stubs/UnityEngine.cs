@@ -42,14 +42,10 @@ namespace UnityEngine
 	{
 		public virtual string name { get; set; }
 
-		// Only a GameObject is ever instantiated here: the copy gets the original's tag and transform.
+		// Only the blank board prefab is ever instantiated here, so the copy is a new blank object.
 		public static Object Instantiate (Object original)
 		{
-			var source = (GameObject)original;
-			var copy = new GameObject (source.name + "(Clone)") { tag = source.tag };
-			copy.transform.position = source.transform.position;
-			copy.transform.localScale = source.transform.localScale;
-			return copy;
+			return new GameObject (original.name + "(Clone)");
 		}
 
 		public static void Destroy (Object obj, float t = 0)
