@@ -63,10 +63,10 @@ public class Menu : MonoBehaviour
 		GameObject playerObj;
 		
 		
-		float xval;
-		float xdashval;
-		float ydashval;
-		float zval;
+		float aspectratio;
+		float scaledwidth;
+		float widthdivisor;
+		float heightdivisor;
 		
 		bool menuactive;
 		
@@ -778,20 +778,20 @@ public class Menu : MonoBehaviour
 		void resolutionIndependent ()
 		{
 
-				foreach (GUITexture text in allscreens) {
-						if (text.gameObject.tag != "bg") {
+				foreach (GUITexture texture in allscreens) {
+						if (texture.gameObject.tag != "bg") {
 								// The chain works out to an inset width of Screen.width * w / 1280
 								// and a height of Screen.width * h / 1280, so the 480 argument
 								// cancels out. For example, a 200x80 inset on a 1920-wide screen
 								// becomes 300x120.
-								buttoncalculations (text.pixelInset.width, text.pixelInset.height, 1280, 480);
+								buttoncalculations (texture.pixelInset.width, texture.pixelInset.height, 1280, 480);
 								
 								// The negative half-size offsets keep each texture centred on its
 								// transform position. A zero inset width or height would make the
 								// divisions produce infinity or NaN.
-								text.pixelInset = new Rect (-(Screen.width / (ydashval)) / 2, -(Screen.width / zval) / 2, Screen.width / (ydashval), Screen.width / zval);
+								texture.pixelInset = new Rect (-(Screen.width / widthdivisor) / 2, -(Screen.width / heightdivisor) / 2, Screen.width / widthdivisor, Screen.width / heightdivisor);
 						} else {
-								text.pixelInset = new Rect (-Screen.width / 2, -Screen.height / 2, Screen.width, Screen.height);
+								texture.pixelInset = new Rect (-Screen.width / 2, -Screen.height / 2, Screen.width, Screen.height);
 						}
 				}
 
@@ -799,34 +799,34 @@ public class Menu : MonoBehaviour
 
 		}
 	
-		void xfun (float buttonwidth, float buttonheight)
+		void calcaspectratio (float buttonwidth, float buttonheight)
 		{
-				xval = buttonwidth / buttonheight;
+				aspectratio = buttonwidth / buttonheight;
 		}
-		void xdashfun (float buttonwidth, float pageres, float minscreen)
+		void calcscaledwidth (float buttonwidth, float pageres, float minscreen)
 		{
-				xdashval = buttonwidth * minscreen / pageres;
+				scaledwidth = buttonwidth * minscreen / pageres;
 		}
-		void ydashfun (float minscreen, float xdashval)
+		void calcwidthdivisor (float minscreen, float scaledwidth)
 		{
-				ydashval = minscreen / xdashval;
+				widthdivisor = minscreen / scaledwidth;
 		}
-		void zfun ()
+		void calcheightdivisor ()
 		{
-				zval = xval * ydashval;
+				heightdivisor = aspectratio * widthdivisor;
 		}
 	
 		/// <summary>
 		/// The four helpers must run in this order, because each one reads the field that the
-		/// previous one wrote. A zero button width makes ydashval infinite, and a zero height makes
-		/// xval infinite.
+		/// previous one wrote. A zero button width makes widthdivisor infinite, and a zero height
+		/// makes aspectratio infinite.
 		/// </summary>
 		void buttoncalculations (float buttonwidth, float buttonheight, float pageres, float minscreen)
 		{
-				xfun (buttonwidth, buttonheight);
-				xdashfun (buttonwidth, pageres, minscreen);
-				ydashfun (minscreen, xdashval);
-				zfun ();
+				calcaspectratio (buttonwidth, buttonheight);
+				calcscaledwidth (buttonwidth, pageres, minscreen);
+				calcwidthdivisor (minscreen, scaledwidth);
+				calcheightdivisor ();
 		}
 
 
