@@ -265,7 +265,7 @@ public class Menu : MonoBehaviour
 			Application.OpenURL("market://search?q=pub:Example Studio");
 				}
 				// Choosing classic sets both mode flags, because forgamestart and GameoverIn
-				// branch on them. Lives and gameover are reset before gamestrats so the round
+				// branch on them. Lives and gameover are reset before gamestart so the round
 				// starts clean.
 				if (GameObject.Find ("Gmodeclassic").guiTexture.GetScreenRect ().Contains (position) && modeactive) {
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTON") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
@@ -281,7 +281,7 @@ public class Menu : MonoBehaviour
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTON") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 			gameover=false;
 			lifes=3;
-						gamestrats ();
+						gamestart ();
 			// The title and its box are shrunk to zero so they do not cover the board during play.
 			iTween.ScaleTo(GameObject.Find("title").gameObject,iTween.Hash("x",titlescale.x,"y",titlescale.y,"time",0.5,"delay",0.5,"easetype","spring"));
 			iTween.ScaleTo(GameObject.Find("TitleBox").gameObject,iTween.Hash("x",titleboxscale.x,"y",titleboxscale.y,"z",titleboxscale.z,"time",0.6,"delay",0.4,"easetype","spring"));
@@ -310,7 +310,7 @@ public class Menu : MonoBehaviour
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTON") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 			gameover=false;
 			lifes=3;
-						gamestrats ();
+						gamestart ();
 			iTween.ScaleTo(GameObject.Find("title").gameObject,iTween.Hash("x",titlescale.x,"y",titlescale.y,"time",0.5,"delay",0.5,"easetype","spring"));
 			iTween.ScaleTo(GameObject.Find("TitleBox").gameObject,iTween.Hash("x",titleboxscale.x,"y",titleboxscale.y,"z",titleboxscale.z,"time",0.6,"delay",0.4,"easetype","spring"));
 			iTween.ScaleTo(GameObject.Find("Govertotalcoins").gameObject,iTween.Hash("x",0,"y",0,"time",0.5,"delay",0.05,"easetype","easeInBack"));
@@ -334,7 +334,7 @@ public class Menu : MonoBehaviour
 			AudioSource.PlayClipAtPoint(Resources.Load("BUTTON") as AudioClip,GameObject.FindWithTag("MainCamera").transform.position);
 			gameover=false;
 			lifes=3;
-			gamestrats ();
+			gamestart ();
 			UpgradeOut ();
 			iTween.ScaleTo(GameObject.Find("Govertotalcoins").gameObject,iTween.Hash("x",0,"y",0,"time",0.5,"delay",0.05,"easetype","easeInBack"));
 
@@ -714,7 +714,7 @@ public class Menu : MonoBehaviour
 		/// forGUI is raised right away, and the round itself starts 3 s later in forgamestart while
 		/// the start cue plays.
 		/// </summary>
-		void gamestrats ()
+		void gamestart ()
 		{
 				forGUI = true;
 		RS_Go.audio.Play();
