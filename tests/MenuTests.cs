@@ -1,4 +1,4 @@
-// One short test a job of ../shared/jobs.md, each driven through the example's commands on a new
+// One short test for each thing the menu does, each driven through the example's commands on a new
 // scene. The engine stand-in is one static world, so the tests run one at a time.
 using System;
 using System.IO;
